@@ -1,0 +1,14 @@
+using System;
+using System.Web;
+
+namespace BusMapProject.BUS.GUI.AdminPackage
+{
+    public class WC_BusRouteViewListUI : System.Web.UI.UserControl
+    {
+        
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+    }
+}
