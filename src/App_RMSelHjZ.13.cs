@@ -8,7 +8,7 @@ namespace BusMapProject.BUS.DataAccess
 {
     public class ResultDA
     {
-        static string strConn = "Data Source=db-host.example\\SQLEXPRESS;Initial Catalog=BUS_demo;Integrated Security=True";
+        static string strConn = System.Configuration.ConfigurationManager.ConnectionStrings["BUS_demo"].ConnectionString;
 
         public static DataTable ViewBusStopInCircleDA(ref string strMessageLog, UpdateMapDTO umBusStopRadius)
         {

@@ -1,0 +1,54 @@
+using System.Collections;
+using System.Data;
+using BusMapProject.BUS.DataAccess;
+using BusMapProject.BUS.DataTransferObject;
+
+namespace BusMapProject.BUS.BusinessLogic
+{
+    public class UpdateMapBL
+    {
+        public static ArrayList arrVirtualRoute = new ArrayList();
+
+        public static void UpdateVirtualRouteBL(ref string strMessageLog, DataRow row)
+        {
+            UpdateMapDTO umBusStopRadius = new UpdateMapDTO();
+            umBusStopRadius.BusStopCoorX = row[2].ToString();
+            umBusStopRadius.BusStopCoorY = row[3].ToString();
+            umBusStopRadius.Radius = "0.0144577"; // 1 mile in degrees, the map page's lookup radius
+            DataTable dtb = ResultDA.ViewBusStopInCircleDA(ref strMessageLog, umBusStopRadius);
+            if (dtb == null)
+            {
+                return;
+            }
+            foreach (DataRow rowInCircle in dtb.Rows)
+            {
+                string strBusStopID = rowInCircle[0].ToString();
+                if (strBusStopID == row[0].ToString() || ResultDA.CheckBusStopInLineDA(ref strMessageLog, row[0].ToString(), strBusStopID) != 1)
+                {
+                    continue;
+                }
+                bool bExists = false;
+                foreach (cVirtualRoute vr in arrVirtualRoute)
+                {
+                    bExists = bExists || (vr.BusStop_Begin == row[0].ToString() && vr.BusStop_End == strBusStopID);
+                }
+                if (!bExists)
+                {
+                    cVirtualRoute vr = new cVirtualRoute();
+                    vr.BusStop_Begin = row[0].ToString();
+                    vr.BusStop_End = strBusStopID;
+                    vr.BusStop_Begin_CoorX = row[2].ToString();
+                    vr.BusStop_Begin_CoorY = row[3].ToString();
+                    vr.BusStop_End_CoorX = rowInCircle[2].ToString();
+                    vr.BusStop_End_CoorY = rowInCircle[3].ToString();
+                    arrVirtualRoute.Add(vr);
+                }
+            }
+        }
+
+        public static string CreateWalkingRouteBL(string BusStopID_Begin, string BusStopID_End, string strDistance, string strTimeTravel)
+        {
+            return ResultDA.CreateWalkingRouteDA(BusStopID_Begin, BusStopID_End, strDistance, strTimeTravel);
+        }
+    }
+}
