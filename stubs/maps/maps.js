@@ -38,6 +38,8 @@ var google = { maps: {} };
         div.style.backgroundImage = 'linear-gradient(#c8c2b0 1px, transparent 1px), linear-gradient(90deg, #c8c2b0 1px, transparent 1px)';
         div.style.backgroundSize = '256px 256px';
         div.innerHTML = '<svg style="position:absolute;left:0;top:0;width:100%;height:100%;pointer-events:none"></svg><div></div>';
+        this.svg = div.firstChild;
+        this.layer = div.lastChild;
         div.addEventListener('click', function (e) {
             var rect = div.getBoundingClientRect(), c = project(map.center, map.zoom);
             map.fire('click', [{ latLng: unproject(c.x + e.clientX - rect.left - div.clientWidth / 2, c.y + e.clientY - rect.top - div.clientHeight / 2, map.zoom) }]);
@@ -66,9 +68,8 @@ var google = { maps: {} };
     Map.prototype.draw = function () {
         var c = project(this.center, this.zoom);
         this.div.style.backgroundPosition = (this.div.clientWidth / 2 - c.x) % 256 + 'px ' + (this.div.clientHeight / 2 - c.y) % 256 + 'px';
-        this.svg = this.div.firstChild;
         this.svg.innerHTML = '';
-        this.div.lastChild.innerHTML = '';
+        this.layer.innerHTML = '';
         for (var i = 0; i < this.overlays.length; i++) {
             this.overlays[i].draw(this);
         }
@@ -125,7 +126,7 @@ var google = { maps: {} };
         box.style.left = p.x + 'px';
         box.style.top = p.y - 26 + 'px';
         box.innerHTML = this.content;
-        map.div.lastChild.appendChild(box);
+        map.layer.appendChild(box);
     });
     maps.InfoWindow.prototype.open = function (map, anchor) {
         this.anchor = anchor;
