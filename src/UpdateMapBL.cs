@@ -20,30 +20,36 @@ namespace BusMapProject.BUS.BusinessLogic
             {
                 return;
             }
+            string strBusStopID_Begin = row[0].ToString();
             foreach (DataRow rowInCircle in dtb.Rows)
             {
                 string strBusStopID = rowInCircle[0].ToString();
-                if (strBusStopID == row[0].ToString() || ResultDA.CheckBusStopInLineDA(ref strMessageLog, row[0].ToString(), strBusStopID) != 1)
+                if (strBusStopID == strBusStopID_Begin || ContainsVirtualRoute(strBusStopID_Begin, strBusStopID)
+                    || ResultDA.CheckBusStopInLineDA(ref strMessageLog, strBusStopID_Begin, strBusStopID) != 1)
                 {
                     continue;
                 }
-                bool bExists = false;
-                foreach (cVirtualRoute vr in arrVirtualRoute)
+                cVirtualRoute vr = new cVirtualRoute();
+                vr.BusStop_Begin = strBusStopID_Begin;
+                vr.BusStop_End = strBusStopID;
+                vr.BusStop_Begin_CoorX = row[2].ToString();
+                vr.BusStop_Begin_CoorY = row[3].ToString();
+                vr.BusStop_End_CoorX = rowInCircle[2].ToString();
+                vr.BusStop_End_CoorY = rowInCircle[3].ToString();
+                arrVirtualRoute.Add(vr);
+            }
+        }
+
+        private static bool ContainsVirtualRoute(string strBusStopID_Begin, string strBusStopID_End)
+        {
+            foreach (cVirtualRoute vr in arrVirtualRoute)
+            {
+                if (vr.BusStop_Begin == strBusStopID_Begin && vr.BusStop_End == strBusStopID_End)
                 {
-                    bExists = bExists || (vr.BusStop_Begin == row[0].ToString() && vr.BusStop_End == strBusStopID);
-                }
-                if (!bExists)
-                {
-                    cVirtualRoute vr = new cVirtualRoute();
-                    vr.BusStop_Begin = row[0].ToString();
-                    vr.BusStop_End = strBusStopID;
-                    vr.BusStop_Begin_CoorX = row[2].ToString();
-                    vr.BusStop_Begin_CoorY = row[3].ToString();
-                    vr.BusStop_End_CoorX = rowInCircle[2].ToString();
-                    vr.BusStop_End_CoorY = rowInCircle[3].ToString();
-                    arrVirtualRoute.Add(vr);
+                    return true;
                 }
             }
+            return false;
         }
 
         public static string CreateWalkingRouteBL(string BusStopID_Begin, string BusStopID_End, string strDistance, string strTimeTravel)
